@@ -1,5 +1,4 @@
 using System.Collections;
-using RacingGameKit.Events;
 using UnityEngine;
 
 public class advertisement : MonoBehaviour

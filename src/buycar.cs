@@ -1,4 +1,3 @@
-using RacingGameKit.Events;
 using UnityEngine;
 
 [AddComponentMenu("NGUI/Interaction/Button")]

@@ -1,0 +1,39 @@
+// Stand-in for Tapjoy: keeps the points balance its server would keep. completeOffer stands for
+// an offer completed on the offer wall.
+using System;
+using UnityEngine;
+
+public class TapjoyAndroid
+{
+	public static int points;
+
+	public static void init (string appId, string secretKey, bool debug) {
+		Debug.Log("Tapjoy: init " + appId);
+	}
+
+	public static void getTapPoints () {
+		if (TapjoyAndroidManager.getUpdatePointsEvent != null)
+			TapjoyAndroidManager.getUpdatePointsEvent(points);
+	}
+
+	public static void spendTapPoints (int amount) {
+		points -= amount;
+	}
+
+	public static void showOffersWithCurrencyId (string currencyId, bool selector) {
+		Debug.Log("Tapjoy: offer wall shown");
+	}
+
+	public static void completeOffer (int earned) {
+		points += earned;
+		if (TapjoyAndroidManager.earnedTapPointsEvent != null)
+			TapjoyAndroidManager.earnedTapPointsEvent(earned.ToString());
+	}
+}
+
+public class TapjoyAndroidManager
+{
+	public static Action<int> getUpdatePointsEvent;
+	public static Action displayAdResponseSucceededEvent;
+	public static Action<string> earnedTapPointsEvent;
+}
