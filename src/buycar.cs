@@ -33,8 +33,8 @@ public class buycar : UIButtonColor
 		Debug.Log("onpress");
 		if(isPressed && renderer.enabled==true)
 		{
-		// Coins must exceed the price, so exactly 1000 coins cannot buy a 1000 car.
-		if(world.coins>prizes[GameObject.Find ("raceb").GetComponent<selectcar>().carid])
+		// Coins must reach the price, so exactly 1000 coins buy a 1000 car.
+		if(world.coins>=prizes[GameObject.Find ("raceb").GetComponent<selectcar>().carid])
 		{
 	 		
 				world.coins-=prizes[GameObject.Find ("raceb").GetComponent<selectcar>().carid];
