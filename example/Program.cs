@@ -7,7 +7,8 @@ public class Program
 	static void Main (string[] args) {
 		AndroidJavaObject.rotation = int.Parse(args[1]);
 		AndroidJavaObject.orientation = int.Parse(args[2]);
-		Garage(int.Parse(args[0]));
+		int loadtype = int.Parse(args[0]);
+		Garage(loadtype);
 		Engine.Run(10f);
 		TapjoyAndroid.completeOffer(int.Parse(args[3]));
 		GameObject.Find("freecoins").GetComponent<freecoins>().OnPress(true);
@@ -16,7 +17,7 @@ public class Program
 		Console.WriteLine("coins: " + world.coins + ", raceb shown: " + GameObject.Find("raceb").renderer.enabled
 			+ ", notenough shown: " + GameObject.Find("notenough").renderer.enabled);
 		Engine.LoadScene();
-		Garage(int.Parse(args[0]));
+		Garage(loadtype);
 		Engine.Frame();
 		for (int car = 2; car <= 5; car++)
 			if (GameObject.Find("buy" + car) != null)

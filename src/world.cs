@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class world
 {
-	// One coin balance for the shop and free coins, kept in PlayerPrefs "coins" so that it lasts.
+	// The coins of the shop and free coins, kept in PlayerPrefs "coins" so that they last.
 	public static int coins {
 		get { return PlayerPrefs.GetInt("coins"); }
 		set { PlayerPrefs.SetInt("coins", value); }

@@ -1,4 +1,4 @@
-// Stand-in for the AdMob plug-in. It shows no ad: it keeps in calls, and logs, what it is asked for.
+// Stand-in for AdMob: it shows no ad, it keeps and logs what it is asked for.
 using System.Collections.Generic;
 using UnityEngine;
 

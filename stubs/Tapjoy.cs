@@ -1,5 +1,4 @@
-// Stand-in for Tapjoy: keeps the points balance its server would keep. completeOffer stands for
-// an offer completed on the offer wall.
+// Stand-in for Tapjoy: the points its server keeps; completeOffer is an offer completed.
 using System;
 using UnityEngine;
 
@@ -7,9 +6,7 @@ public class TapjoyAndroid
 {
 	public static int points;
 
-	public static void init (string appId, string secretKey, bool debug) {
-		Debug.Log("Tapjoy: init " + appId);
-	}
+	public static void init (string appId, string secretKey, bool debug) { }
 
 	public static void getTapPoints () {
 		if (TapjoyAndroidManager.getUpdatePointsEvent != null)

@@ -1,5 +1,4 @@
-// Stand-in for NGUI's UIButtonColor: only the OnPress that the buttons override. The host (the
-// example or a test) calls OnPress as NGUI does when a button is touched.
+// Stand-in for NGUI's button: the host calls OnPress as NGUI does on a touch.
 using UnityEngine;
 
 public class UIButtonColor : MonoBehaviour

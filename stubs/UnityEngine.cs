@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine: only the members that the scripts, the example and the tests
-// call. Engine does Unity's own part: scene, frames, a simulated clock, coroutines.
+// Stand-in for the Unity engine; Engine does Unity's part: scene, frames, clock, coroutines.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,10 +14,9 @@ namespace UnityEngine
 	public class Object
 	{
 		public static void Destroy (Object obj) {
-			GameObject gameObject = obj as GameObject;
-			if (gameObject != null) {
-				gameObject.SetActive(false);
-				Engine.scene.Remove(gameObject);
+			if (obj != null) {
+				((GameObject)obj).SetActive(false);
+				Engine.scene.Remove((GameObject)obj);
 			}
 		}
 	}
@@ -83,7 +81,7 @@ namespace UnityEngine
 
 		// Calls the script's Start, Update, OnEnable or OnDisable, private as in Unity.
 		internal void Send (string message) {
-			MethodInfo method = GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			MethodInfo method = GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic);
 			if (method != null)
 				method.Invoke(this, null);
 		}
@@ -116,15 +114,13 @@ namespace UnityEngine
 		}
 	}
 
-	// In memory, for as long as the program runs.
+	// In memory.
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, int> values = new Dictionary<string, int>();
 
 		public static int GetInt (string key) {
-			int value;
-			values.TryGetValue(key, out value);
-			return value;
+			return values.ContainsKey(key) ? values[key] : 0;
 		}
 
 		public static void SetInt (string key, int value) {
@@ -136,17 +132,13 @@ namespace UnityEngine
 		}
 	}
 
-	// Each Java object is a handle on one simulated device, whose display rotation and
-	// configuration orientation the example or a test sets.
+	// Each Java object is a handle on one simulated device.
 	public class AndroidJavaObject : IDisposable
 	{
 		public static int rotation, orientation;
 
 		public T Call<T> (string methodName, params object[] args) {
-			object answer = new AndroidJavaObject();
-			if (methodName == "getRotation")
-				answer = rotation;
-			return (T)answer;
+			return (T)(methodName == "getRotation" ? rotation : (object)new AndroidJavaObject());
 		}
 
 		public T Get<T> (string fieldName) {
@@ -171,8 +163,7 @@ namespace UnityEngine
 		internal static List<GameObject> scene = new List<GameObject>();
 		static Dictionary<IEnumerator, float> routines = new Dictionary<IEnumerator, float>();
 
-		// Start once before the first Update, Update, the coroutines whose wait has passed; then
-		// the clock moves on half a second.
+		// Start before the first Update, Update, coroutines done waiting; then half a second passes.
 		public static void Frame () {
 			foreach (GameObject gameObject in scene.ToArray())
 				foreach (Component component in gameObject.components)
@@ -196,7 +187,6 @@ namespace UnityEngine
 				Frame();
 		}
 
-		// A new scene: every object destroyed, their coroutines stopped.
 		public static void LoadScene () {
 			foreach (GameObject gameObject in scene.ToArray())
 				Object.Destroy(gameObject);
