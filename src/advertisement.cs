@@ -71,7 +71,7 @@ public class advertisement : MonoBehaviour
         // on every frame.
         if (loadtype==0 && this.GetDeviceDefaultOrientation()==0)
         {
-            StartCoroutine(MyLoadLevel(8.0f));
+            StartCoroutine(destroybanner(8.0f));
         }
 
 		
@@ -85,7 +85,7 @@ public class advertisement : MonoBehaviour
 		AdmobAd.Instance().LoadInterstitialAd();
 	}
 
-	IEnumerator MyLoadLevel(float delay)
+	IEnumerator destroybanner(float delay)
 	{
 		    yield return new WaitForSeconds(delay);
 			AdmobAd.Instance().DestroyBannerAd();
