@@ -40,9 +40,8 @@ public class advertisement : MonoBehaviour
 		 }
 		else   if(loadtype==1)
 		{ 
-			// A result above zero means the device's natural orientation is landscape. Those
-			// devices get Banner and the rest get FullBanner.
-			if(this.GetDeviceDefaultOrientation()>0)
+			// Devices whose natural orientation is landscape get Banner and the rest get FullBanner.
+			if(this.GetDeviceDefaultOrientation()==LANDSCAPE)
 				AdmobAd.Instance().LoadBannerAd(AdmobAd.BannerAdType.Banner, AdmobAd.AdLayout.Bottom,false);
 			else
 				AdmobAd.Instance().LoadBannerAd(AdmobAd.BannerAdType.FullBanner, AdmobAd.AdLayout.Bottom,false);
@@ -53,7 +52,7 @@ public class advertisement : MonoBehaviour
 		
 		else	
 		{
-		 	if(this.GetDeviceDefaultOrientation()>0)
+		 	if(this.GetDeviceDefaultOrientation()==LANDSCAPE)
 			AdmobAd.Instance().LoadBannerAd(AdmobAd.BannerAdType.SmartBanner, AdmobAd.AdLayout.TopLeft,false);
 			else
 				AdmobAd.Instance().LoadBannerAd(AdmobAd.BannerAdType.SmartBanner, AdmobAd.AdLayout.TopLeft,false);
@@ -69,7 +68,7 @@ public class advertisement : MonoBehaviour
     {
         // Only for loadtype 0 on devices whose natural orientation is portrait. This check repeats
         // on every frame.
-        if (loadtype==0 && this.GetDeviceDefaultOrientation()==0)
+        if (loadtype==0 && this.GetDeviceDefaultOrientation()==PORTRAIT)
         {
             StartCoroutine(destroybanner(8.0f));
         }
